@@ -35,9 +35,7 @@ namespace Belmeren.dss.Installer
         public override void Install(IDictionary stateSaver)
 		{
 			base.Install(stateSaver);
-			// Process.Start returns without waiting, so the script may still be running when
-			// installation finishes.
-			Process.Start( m_programFiles+"Reg.bat");
+			Process.Start( m_programFiles+"Reg.bat").WaitForExit();
 		}
 
 		/// <summary>
@@ -71,7 +69,7 @@ namespace Belmeren.dss.Installer
 		{
 			base.Rollback(savedState);
 			// Rollback and uninstall run the same unregistration script.
-			Process.Start( m_programFiles+"UnReg.bat");
+			Process.Start( m_programFiles+"UnReg.bat").WaitForExit();
 		}
 		#endregion
 
@@ -79,7 +77,7 @@ namespace Belmeren.dss.Installer
 		public override void Uninstall(IDictionary savedState)
 		{
 			base.Uninstall(savedState);
-			Process.Start( m_programFiles+"UnReg.bat");
+			Process.Start( m_programFiles+"UnReg.bat").WaitForExit();
 		}
 		#endregion
 
